@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component; attaching it adds no behaviour to the object.
+/// </summary>
+public class InstanciarObjeto : MonoBehaviour
+{
+
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+}
