@@ -344,6 +344,7 @@ if ( !m_RegisteredForEvents )
 				{
 					local_1_UnityEngine_GameObject_previous = local_1_UnityEngine_GameObject;
 				}
+			Relay_In_2( );
 		}
 		
 		void Relay_OnExitTrigger_0()

@@ -374,9 +374,9 @@ public class uMovimientoSimple : uScriptLogic
             return ;
          }
       if (CheckDebugBreak("b30ea34a-8133-429d-9301-3311fce431fd", "Multiply_Vector3_With_Float", new ContinueExecution(Relay_In_5))) return;
-      // Scales the vector by speed. For example, (1, 0, 0) * 10 = (10, 0, 0).
-      logic_uScriptAct_MultiplyVector3WithFloat_targetVector3_5 = local_10_UnityEngine_Vector3;
-      logic_uScriptAct_MultiplyVector3WithFloat_targetFloat_5 = local_velocidad_System_Single;
+      // Scales the direction by delta time * velocidad. For example, (1, 0, 0) * 0.2 = (0.2, 0, 0).
+      logic_uScriptAct_MultiplyVector3WithFloat_targetVector3_5 = local_Direccion_UnityEngine_Vector3;
+      logic_uScriptAct_MultiplyVector3WithFloat_targetFloat_5 = logic_uScriptAct_MultiplyFloat_FloatResult_8;
       logic_uScriptAct_MultiplyVector3WithFloat_uScriptAct_MultiplyVector3WithFloat_5.In(logic_uScriptAct_MultiplyVector3WithFloat_targetVector3_5, logic_uScriptAct_MultiplyVector3WithFloat_targetFloat_5, out logic_uScriptAct_MultiplyVector3WithFloat_Result_5);
       local_11_UnityEngine_Vector3 = logic_uScriptAct_MultiplyVector3WithFloat_Result_5;
    }
@@ -455,7 +455,7 @@ public class uMovimientoSimple : uScriptLogic
          }
       if (CheckDebugBreak("61376f99-e102-4176-861b-82cbadd84c31", "UnityEngine_Transform", new ContinueExecution(Relay_Translate_13))) return;
       // UnityEngine.Transform.Translate
-      method_Detox_ScriptEditor_Plug_UnityEngine_GameObject_translation_13 = local_15_UnityEngine_Vector3;
+      method_Detox_ScriptEditor_Plug_UnityEngine_GameObject_translation_13 = local_11_UnityEngine_Vector3;
       // The owner comes from SetParent. relativeTo is null, and Transform.Translate treats a null
       // relativeTo as world space.
       Transform component_Detox_ScriptEditor_Plug_UnityEngine_GameObject_component_13 = owner_Connection_14.GetComponent<UnityEngine.Transform>();
