@@ -58,7 +58,6 @@ public static class Niveles
         movimiento.limInfDer = limInfDer;
         movimiento.balaPrefab = bala;
         movimiento.spawnPoint = nave;
-        movimiento.levelToLoad = 2;
 
         juego_Enemigo enemigo = Crear("Enemigo", 8f, 0f, 0.5f, "Enemigo").AddComponent<juego_Enemigo>();
         enemigo.limSupIzq = limSupIzq;

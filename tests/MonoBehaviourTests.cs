@@ -39,7 +39,7 @@ public class MonoBehaviourTests : Partida
         Assert.InRange(Posicion("Bala(Clone)").x, -8f, -7.8f);
 
         Run("level 1", "frames 150");
-        Assert.Equal(2, Application.loadedLevel);
+        Assert.NotNull(Objeto("FinalManager"));
     }
 
     [Fact]
@@ -131,7 +131,7 @@ public class MonoBehaviourTests : Partida
         Run("axis Horizontal 1", "frames 45", "axis Horizontal 0");
         Assert.Equal("SCORE: 0001", Marcador());
         Run("frames 60");
-        Assert.Equal(2, Application.loadedLevel);
+        Assert.NotNull(Objeto("FinalManager"));
         Assert.Equal(1, PlayerPrefs.GetInt("LastScore"));
     }
 
@@ -152,7 +152,6 @@ public class MonoBehaviourTests : Partida
     public void DetectarMouse_AClickLoadsItsLevel()
     {
         Run("click Jugar");
-        Assert.Equal(1, Application.loadedLevel);
         Assert.NotNull(Objeto("Nave"));
     }
 
@@ -172,7 +171,7 @@ public class MonoBehaviourTests : Partida
         Assert.Equal(4f, Posicion("Explosion(Clone)").z, 2);
         Run("frames 110");
         Assert.Equal(0, Cuantos("Explosion(Clone)"));
-        Assert.Equal(1, Application.loadedLevel);
+        Assert.NotNull(Objeto("Enemigo"));
     }
 
     [Fact]

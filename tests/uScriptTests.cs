@@ -27,7 +27,7 @@ public class uScriptTests : Partida
         Run("level 3", "axis Horizontal 1", "frames 20", "axis Horizontal 0", "frames 1");
         Assert.Equal(3, Valor("uLevelManager.uscript:Score"));
         Run("axis Horizontal 1", "frames 40");
-        Assert.Equal(2, Application.loadedLevel);
+        Assert.NotNull(Objeto("FinalManager"));
     }
 
     [Fact]
@@ -44,7 +44,7 @@ public class uScriptTests : Partida
         Assert.Same(Valor("uDetectarMouse.uscript:15"), renderer.materials[0]);
 
         Run("click Menu");
-        Assert.Equal(0, Application.loadedLevel);
+        Assert.NotNull(Objeto("Jugar"));
     }
 
     [Fact]

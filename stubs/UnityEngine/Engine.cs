@@ -117,8 +117,6 @@ namespace UnityEngine
 
     public static class Application
     {
-        public static int loadedLevel;
-
         /// <summary>
         /// At the end of the frame every scene object is destroyed and the host builds the level.
         /// </summary>
