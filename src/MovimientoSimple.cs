@@ -87,7 +87,7 @@ public class MovimientoSimple : MonoBehaviour
             newPosY = sup;
         }
         //actualiza la posición de nuestro personaje
-        gameObject.transform.position = new Vector3(newPosX, newPosY, 0);
+        gameObject.transform.position = new Vector3(newPosX, newPosY, gameObject.transform.position.z);
 
         if (Input.GetKeyDown(KeyCode.Space))
         {
