@@ -19,7 +19,7 @@ public class LevelManager : MonoBehaviour
 
     private void Update()
     {
-        txt_score.text = "SCORE: 000" + score * 1;
+        txt_score.text = "SCORE: 000" + score;
     }
 
     public void IncreaseScore()
