@@ -75,10 +75,10 @@ public class uDetectarMouse : uScriptLogic
          {
             // Adds uScript_Mouse when it is missing so the object always has a source of mouse
             // events.
-            uScript_Mouse component = (uScript_Mouse)owner_Connection_1.GetComponent<uScript_Mouse>();
+            uScript_Mouse component = owner_Connection_1.GetComponent<uScript_Mouse>();
             if (null == component)
             {
-               component = (uScript_Mouse)owner_Connection_1.AddComponent<uScript_Mouse>();
+               component = owner_Connection_1.AddComponent<uScript_Mouse>();
             }
             if (null != component)
             {
@@ -113,10 +113,10 @@ public class uDetectarMouse : uScriptLogic
       {
          if (null != owner_Connection_1)
          {
-            uScript_Mouse component = (uScript_Mouse)owner_Connection_1.GetComponent<uScript_Mouse>();
+            uScript_Mouse component = owner_Connection_1.GetComponent<uScript_Mouse>();
             if (null == component)
             {
-               component = (uScript_Mouse)owner_Connection_1.AddComponent<uScript_Mouse>();
+               component = owner_Connection_1.AddComponent<uScript_Mouse>();
             }
             if (null != component)
             {
@@ -139,7 +139,7 @@ public class uDetectarMouse : uScriptLogic
    {
       if (null != owner_Connection_1)
       {
-         uScript_Mouse component = (uScript_Mouse)owner_Connection_1.GetComponent<uScript_Mouse>();
+         uScript_Mouse component = owner_Connection_1.GetComponent<uScript_Mouse>();
          if (null != component)
          {
             // Removing with new delegate instances works because delegates compare equal on the
