@@ -250,7 +250,6 @@ public class uLevelManager : uScriptLogic
       if (relayCallCount++ < MaxRelayCallCount)
       {
          if(CheckDebugBreak("a85314cc-8ce7-4580-9848-1b0f71422aa9", "Compare_String", new ContinueExecution(this.Relay_In_6))){ return; }
-         {}
          logic_uScriptCon_CompareString_A_6 = local_9_System_String;
          logic_uScriptCon_CompareString_B_6 = local_5_System_String;
          logic_uScriptCon_CompareString_uScriptCon_CompareString_6.In(logic_uScriptCon_CompareString_A_6, logic_uScriptCon_CompareString_B_6);
@@ -273,7 +272,6 @@ public class uLevelManager : uScriptLogic
       if (relayCallCount++ < MaxRelayCallCount)
       {
          if(CheckDebugBreak("86dc1156-fba7-411e-b606-7894eb9d8192", "Add_Int", new ContinueExecution(this.Relay_In_12))){ return; }
-         {}
          {
            // AddInt takes arrays of operands, so each single value is wrapped. Example: score 3
            // plus 1 gives IntResult 4.
@@ -304,7 +302,6 @@ public class uLevelManager : uScriptLogic
       if (relayCallCount++ < MaxRelayCallCount)
       {
          if(CheckDebugBreak("86e7a3b4-87f4-4fec-9d47-de55e73d3b48", "Compare_Int", new ContinueExecution(this.Relay_In_18))){ return; }
-         {}
          logic_uScriptCon_CompareInt_A_18 = local_Score_System_Int32;
          logic_uScriptCon_CompareInt_B_18 = local_targetScore_System_Int32;
          logic_uScriptCon_CompareInt_uScriptCon_CompareInt_18.In(logic_uScriptCon_CompareInt_A_18, logic_uScriptCon_CompareInt_B_18);
@@ -330,7 +327,6 @@ public class uLevelManager : uScriptLogic
          // This guid is shared with Relay_In_21. One breakpoint on the load node stops both its
          // input and its Loaded output.
          if(CheckDebugBreak("abc68fd2-ab5b-4030-989d-22a544296e1b", "Load_Level_By_Index", new ContinueExecution(this.Relay_Loaded_21))){ return; }
-         {}
       }
       else
       {
@@ -343,7 +339,6 @@ public class uLevelManager : uScriptLogic
       if (relayCallCount++ < MaxRelayCallCount)
       {
          if(CheckDebugBreak("abc68fd2-ab5b-4030-989d-22a544296e1b", "Load_Level_By_Index", new ContinueExecution(this.Relay_In_21))){ return; }
-         {}
          logic_uScriptAct_LoadLevelByIndex_index_21 = local_LevelToLoad_System_Int32;
          logic_uScriptAct_LoadLevelByIndex_uScriptAct_LoadLevelByIndex_21.In(logic_uScriptAct_LoadLevelByIndex_index_21, logic_uScriptAct_LoadLevelByIndex_destroyOtherObjects_21, logic_uScriptAct_LoadLevelByIndex_blockUntilLoaded_21);
          
