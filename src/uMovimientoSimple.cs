@@ -136,16 +136,16 @@ public class uMovimientoSimple : uScriptLogic
          event_UnityEngine_GameObject_Instance_12 = uScript_MasterComponent.LatestMaster;
          if ( null != event_UnityEngine_GameObject_Instance_12 )
          { 
-            uScript_Update scriptListener_UIFixedUpdate_Method_12 = event_UnityEngine_GameObject_Instance_12.GetComponent<uScript_Update>();
-            if (null == scriptListener_UIFixedUpdate_Method_12)
+            uScript_Update updateListener = event_UnityEngine_GameObject_Instance_12.GetComponent<uScript_Update>();
+            if (null == updateListener)
             { 
-               scriptListener_UIFixedUpdate_Method_12 = event_UnityEngine_GameObject_Instance_12.AddComponent<uScript_Update>();
+               updateListener = event_UnityEngine_GameObject_Instance_12.AddComponent<uScript_Update>();
             }
-            if (null != scriptListener_UIFixedUpdate_Method_12)
+            if (null != updateListener)
             { 
-               scriptListener_UIFixedUpdate_Method_12.OnUpdate +=  new uScript_Update.uScriptEventHandler(Instance_OnUpdate_12);
-               scriptListener_UIFixedUpdate_Method_12.OnLateUpdate +=  new uScript_Update.uScriptEventHandler(Instance_OnLateUpdate_12);
-               scriptListener_UIFixedUpdate_Method_12.OnFixedUpdate +=  new uScript_Update.uScriptEventHandler(Instance_OnFixedUpdate_12);
+               updateListener.OnUpdate +=  new uScript_Update.uScriptEventHandler(Instance_OnUpdate_12);
+               updateListener.OnLateUpdate +=  new uScript_Update.uScriptEventHandler(Instance_OnLateUpdate_12);
+               updateListener.OnFixedUpdate +=  new uScript_Update.uScriptEventHandler(Instance_OnFixedUpdate_12);
             }
          }
       }
