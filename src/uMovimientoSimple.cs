@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using TypeExtensions;
 
 /// <summary>
 /// Graph logic for moving the parent object. An input event copies the Horizontal and Vertical

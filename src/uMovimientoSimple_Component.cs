@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using TypeExtensions;
 
 /// <summary>
 /// MonoBehaviour that forwards Unity messages to the graph object.

@@ -56,13 +56,3 @@ public static class uScriptDebug
         Debug.Log(type + ": " + message);
     }
 }
-
-namespace TypeExtensions
-{
-    /// <summary>
-    /// Only for the graphs' using directive: they call nothing here.
-    /// </summary>
-    internal static class Namespace
-    {
-    }
-}
